@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+using Android.Runtime;
+
+namespace gartaTro.Droid
+{
+    [GeneratedCode("Xamarin.Android.Build.Tasks", "13.2.2.120")]
+    public partial class Resource
+    {
+        static Resource()
+        {
+            global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+        }
+    }
+}
