@@ -7,21 +7,13 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Device;
-using Android.Hardware;
 using Android.Media;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Android.Util;
 using Java.IO;
-using Java.Lang;
-using Java.Text;
-using Java.Util;
-using gartaTro.Helper;
 using gartaTro.ViewModels;
 using gartaTro.Views;
-using gartaTro.Models;
 using Xamarin.Forms;
 using static Xamarin.Essentials.Permissions;
 using gartaTro.Droid;
@@ -30,8 +22,8 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using gartaTro.Services.Models;
 using gartaTro.Services;
-using ULibrary.Helper;
 
+[assembly: Xamarin.Forms.Dependency(typeof(gartaTro.Droid.MainActivity.NumerSeryjnyService))]
 namespace gartaTro.Droid
 {
     /// <summary>

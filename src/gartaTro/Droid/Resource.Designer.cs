@@ -5,6 +5,38 @@ namespace gartaTro.Droid {
 	
 	public partial class Resource {
 		
+		public partial class Layout {
+			
+			public const int Tabbar = 2131427328;
+			
+			public const int Toolbar = 2131427329;
+			
+			static Layout() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout() {
+			}
+		}
+		
+		public partial class String {
+			
+			public const int BARCODEDATA = 2131755008;
+			
+			public const int BARCODETYPE = 2131755009;
+			
+			public const int BARCODETYPEEXT = 2131755010;
+			
+			public const int generalscanner = 2131755011;
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
+			}
+		}
+		
 		public partial class Styleable {
 			
 			private Styleable() {

@@ -1,0 +1,7 @@
+namespace AudioPlayEx
+{
+    public interface IAudio
+    {
+        void PlayAudioFile(string fileName);
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using gartaTro.Services.Models;
+
+namespace gartaTro.Services
+{
+    public interface IScannerService
+    {
+        event EventHandler<OnBarcodeScannedEventArgs> OnBarcodeScanned;
+    }
+}
