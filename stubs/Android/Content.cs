@@ -12,7 +12,8 @@ namespace Android.Content
     public class Context
     {
         readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> receivers = new();
-        public Resources Resources => new Resources { Strings = GetType().Assembly.GetTypes().FirstOrDefault(t => t.Name == "String") };
+        Resources resources;
+        public Resources Resources => resources ??= new Resources { Strings = GetType().Assembly.GetTypes().FirstOrDefault(t => t.Name == "String") };
         public AssetManager Assets { get; } = new AssetManager();
 
         public void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
@@ -73,11 +74,12 @@ namespace Android.Content.Res
     public class Resources
     {
         internal Type Strings;
+        XDocument file;
 
         public string GetString(int id)
         {
             string name = Strings.GetFields().First(f => (int)f.GetValue(null) == id).Name;
-            var file = XDocument.Load(AppContext.BaseDirectory + "Resources/values/strings.xml");
+            file ??= XDocument.Load(AppContext.BaseDirectory + "Resources/values/strings.xml");
             return file.Root.Elements().First(e => (string)e.Attribute("name") == name).Value;
         }
     }
