@@ -30,9 +30,4 @@ namespace Android.App
         public bool MainLauncher;
         public Content.PM.ConfigChanges ConfigurationChanges;
     }
-
-    public class IntentFilterAttribute : Attribute
-    {
-        public IntentFilterAttribute(string[] actions) { }
-    }
 }

@@ -97,6 +97,7 @@ namespace Android.Content.Res
     {
         public Java.IO.FileDescriptor FileDescriptor;
         public long StartOffset, Length;
+        public void Close() { }
     }
 }
 

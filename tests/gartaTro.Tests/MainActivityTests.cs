@@ -76,6 +76,9 @@ namespace gartaTro.Tests
             Assert.Equal("590 EAN13", PageLine(1));
             activity.SendBroadcast(General("barocode", "8", "barcode_string", "ABC", "codetype", "CODE128"));
             Assert.Equal("ABC CODE128", PageLine(1));
+            activity.PerformPause();
+            activity.SendBroadcast(General("scan_type", "1", "scan_data", "9", "scan_type_name", "X"));
+            Assert.Equal("ABC CODE128", PageLine(1));
         }
 
         [Fact]

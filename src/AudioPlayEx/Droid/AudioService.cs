@@ -29,6 +29,7 @@ namespace AudioPlayEx.Droid
             };
 
             player.SetDataSource(fd.FileDescriptor, fd.StartOffset, fd.Length);
+            fd.Close();
             player.Prepare();
             player.SetVolume(255, 255);
             // Release and Dispose run only after playback completes.

@@ -128,6 +128,7 @@ namespace gartaTro.Droid
         protected override void OnPause()
         {
             base.OnPause();
+            UnregisterReceiver(receiver);
             if (Android.OS.Build.Brand == "Urovo")
             {
                 UnregisterReceiver(receiverrt40);
@@ -177,7 +178,6 @@ namespace gartaTro.Droid
         }
     }//myBroadcastReceiver
     [BroadcastReceiver(Enabled = true)]
-    [IntentFilter(new[] { "android.intent.ACTION_DECODE_DATA" })]
     public class MySampleBroadcastReceiver : BroadcastReceiver
     {
 
