@@ -140,14 +140,14 @@ namespace gartaTro.Droid
         }
         public void DisplayResult(Intent intent)
         {
-            string barocode = intent.GetStringExtra(Resources.GetString(Resource.String.BARCODETYPE));
+            string barcodeType = intent.GetStringExtra(Resources.GetString(Resource.String.BARCODETYPE));
             string barcode_decode = intent.GetStringExtra(Resources.GetString(Resource.String.BARCODEDATA));
             string code_type = intent.GetStringExtra(Resources.GetString(Resource.String.BARCODETYPEEXT));
             // When the type extra named by the resource is absent, this path reads the "barocode",
             // "barcode_string" and "codetype" keys instead, and all three must be present.
-            if (barocode == null)
+            if (barcodeType == null)
             {
-                barocode = intent.Extras.Get("barocode").ToString();
+                barcodeType = intent.Extras.Get("barocode").ToString();
                 barcode_decode = intent.Extras.Get("barcode_string").ToString();
                 code_type = intent.Extras.Get("codetype").ToString();
             }
