@@ -152,9 +152,7 @@ namespace gartaTro.Droid
                 code_type = intent.Extras.Get("codetype").ToString();
             }
             List<ScannedBarCode> l = new List<ScannedBarCode>();
-            string barcodetextvalue = barcode_decode;
-            string barcodetypevalue = code_type;
-            l.Add(new ScannedBarCode(barcodetextvalue, barcodetypevalue));
+            l.Add(new ScannedBarCode(barcode_decode, code_type));
             ((WedgeScannerService)App.Scanner).Invoke(this, new OnBarcodeScannedEventArgs(l));
         }
     }
@@ -173,7 +171,7 @@ namespace gartaTro.Droid
             // Instance must already be set by OnCreate.
             if (action.Equals(MainActivity.Instance.Resources.GetString(Resource.String.generalscanner)))
             {
-                ((Activity)MainActivity.Instance).RunOnUiThread(() => { MainActivity.Instance.DisplayResult(intent); });
+                MainActivity.Instance.RunOnUiThread(() => { MainActivity.Instance.DisplayResult(intent); });
             }
         }
     }//myBroadcastReceiver
@@ -185,25 +183,23 @@ namespace gartaTro.Droid
         public override void OnReceive(Context context, Intent intent)
         {
 
-            string action = intent.Action;
             foreach (string key in intent.Extras.KeySet())
             {
                 Log.Debug("IntentData", string.Format("{0}: {1}", key, intent.Extras.Get(key)));
             }
             // When the extra is absent the type defaults to 0 and is reported as the first
             // symbology name.
-            sbyte barcodeType = intent.GetByteExtra("barcodeType", (sbyte)0);
+            sbyte barcodeType = intent.GetByteExtra("barcodeType", 0);
             string barcodeStr = intent.GetStringExtra("barcode_string");
 
             List<ScannedBarCode> l = new List<ScannedBarCode>();
-            string barcodetextvalue = barcodeStr;
             var symbologies = Android.Device.Scanner.Configuration.Symbology.Values();
             // The index is range-checked, so a type with no matching symbology, including a byte
             // of 0xFF that arrives as -1, is reported as its number, e.g. "-1".
             string barcodetypevalue = barcodeType >= 0 && barcodeType < symbologies.Length
                 ? symbologies[barcodeType].ToString()
                 : barcodeType.ToString();
-            l.Add(new ScannedBarCode(barcodetextvalue, barcodetypevalue));
+            l.Add(new ScannedBarCode(barcodeStr, barcodetypevalue));
 
 
             ((WedgeScannerService)App.Scanner).Invoke(this, new OnBarcodeScannedEventArgs(l));
